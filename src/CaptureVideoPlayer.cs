@@ -64,6 +64,18 @@ namespace NetVideoPlayer
             m_State = state;
         }
 
+        private void Stop()
+        {
+            if (m_State >= PLAYER_STATE.PLAYER_STATE_Playing)
+                SetState(PLAYER_STATE.PLAYER_STATE_Graph_Stopped1);
+        }
+
+        private unsafe void ReleaseInterfaces()
+        {
+            pVih = null;
+            pBuffer = null;
+        }
+
         unsafe void MyDeleteMediaType(_AMMediaType* pmt)
         {
         }
