@@ -23,7 +23,7 @@ namespace NetVideoPlayer
 
         // -- Privates ------------------------------------------------------------
 
-        private void ko()
+        private void Destroy()
         {
             InternalCleanup();
         }
@@ -84,7 +84,7 @@ namespace NetVideoPlayer
         {
             if (disposing)
             {
-                ko();
+                Destroy();
             }
         }
 
