@@ -38,7 +38,7 @@ namespace NetVideoPlayer
             ReleaseInterfaces();
 
             if (pC != null)
-                Module1.gm(pC, 1);
+                Module1.Delete(pC, 1);
             pC = null;
         }
 
